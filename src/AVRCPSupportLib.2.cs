@@ -117,6 +117,11 @@ namespace AVRCPSupportLib
         void FilterDataObject([In][MarshalAs(UnmanagedType.IUnknown)] object pDO, [MarshalAs(UnmanagedType.IUnknown)] out object ppDORet);
     }
 
+    /// <summary>
+    /// This is a dispatch-only interface, so incoming events are matched by DispId alone.
+    /// Declaration order does not matter here, but each DispId must match the number the native
+    /// component fires.
+    /// </summary>
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
