@@ -8,6 +8,7 @@ test: build
 
 build: $(STUB)
 	dotnet build tests/AVRCPSupportLib.Tests
+	dotnet build example/AVRCPExample
 
 $(STUB): stubs/avrcp_stub.c
 	mkdir -p stubs/bin
