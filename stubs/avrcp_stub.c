@@ -125,10 +125,9 @@ static uint32_t cp_vtbl_add_ref(void *p) { return add_ref(FROM(p, cp_vtbl)); }
 static uint32_t cp_vtbl_release(void *p) { return release(FROM(p, cp_vtbl)); }
 
 /* IDispatch: Mono binds these interfaces by vtable slot, so only the slots must be there. */
-static HRESULT type_info_count(void *p, uint32_t *n) { (void)p; *n = 0; return S_OK; }
 static HRESULT not_implemented(void) { return E_NOTIMPL; }
 #define DISPATCH(field) field##_qi, field##_add_ref, field##_release, \
-    (void *)type_info_count, (void *)not_implemented, (void *)not_implemented, (void *)not_implemented
+    (void *)not_implemented, (void *)not_implemented, (void *)not_implemented, (void *)not_implemented
 
 static VARIANT_BOOL answer(int yes) { return yes ? VARIANT_TRUE : VARIANT_FALSE; }
 
@@ -300,22 +299,12 @@ static HRESULT unadvise(void *p, int cookie)
     return S_OK;
 }
 
-static HRESULT connection_interface(void *p, GUID *iid) { (void)p; *iid = IID__IAVRCPEvents; return S_OK; }
-
-static HRESULT connection_point_container(void *p, void **cpc)
-{
-    Component *c = FROM(p, cp_vtbl);
-    add_ref(c);
-    *cpc = &c->cpc_vtbl;
-    return S_OK;
-}
-
 static void *avrcp_vtbl[] = {DISPATCH(avrcp_vtbl), player_disconnect, verify_reg_entries, avrcp_version,
                              register_for_notification, player_connect, set_track_data};
 static void *iavrcp_vtbl[] = {DISPATCH(iavrcp_vtbl), initialize, terminate};
 static void *cpc_vtbl[] = {cpc_vtbl_qi, cpc_vtbl_add_ref, cpc_vtbl_release, not_implemented, find_connection_point};
-static void *cp_vtbl[] = {cp_vtbl_qi, cp_vtbl_add_ref, cp_vtbl_release, connection_interface,
-                          connection_point_container, advise, unadvise, not_implemented};
+static void *cp_vtbl[] = {cp_vtbl_qi, cp_vtbl_add_ref, cp_vtbl_release, not_implemented,
+                          not_implemented, advise, unadvise, not_implemented};
 
 HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const GUID *iid, void **out)
 {
