@@ -62,6 +62,8 @@ static char *shown;               /* the remote's display: the last track sent, 
 
 static int same(const GUID *x, const GUID *y) { return memcmp(x, y, sizeof(GUID)) == 0; }
 
+static uint32_t add_ref(Component *c) { return __sync_add_and_fetch(&c->refs, 1); }
+
 static HRESULT query(Component *c, const GUID *iid, void **out)
 {
     if (!out)
@@ -76,11 +78,9 @@ static HRESULT query(Component *c, const GUID *iid, void **out)
         *out = NULL;
         return E_NOINTERFACE;
     }
-    __sync_add_and_fetch(&c->refs, 1);
+    add_ref(c);
     return S_OK;
 }
-
-static uint32_t add_ref(Component *c) { return __sync_add_and_fetch(&c->refs, 1); }
 
 static uint32_t release(Component *c)
 {
