@@ -13,105 +13,70 @@ namespace AVRCPSupportLib {
     [TypeLibType((short)4160)]
     public interface IAxWinAmbientDispatch {
         
-        [DispId(-709)]
-        bool UserMode {
+        [DispId(1610743808)]
+        bool AllowWindowlessActivation {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-709)]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-709)]
+            [DispId(1610743808)]
             [param: In()]
             set; 
-        }
-        
-        [DispId(-713)]
-        bool DisplayAsDefault {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-713)]
+            [DispId(1610743808)]
             get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-713)]
-            [param: In()]
-            set; 
         }
         
         [DispId(-701)]
         uint BackColor {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-701)]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-701)]
             [param: In()]
             set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(-701)]
+            get; 
         }
         
         [DispId(-704)]
         uint ForeColor {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-704)]
-            get; 
+            [param: In()]
+            set; 
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-704)]
-            [param: In()]
-            set; 
+            get; 
         }
         
-        [DispId(1610743826)]
-        uint DocHostFlags {
+        [DispId(-705)]
+        uint LocaleID {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743826)]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743826)]
+            [DispId(-705)]
             [param: In()]
             set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(-705)]
+            get; 
         }
         
-        [DispId(1610743828)]
-        uint DocHostDoubleClickFlags {
+        [DispId(-709)]
+        bool UserMode {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743828)]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743828)]
+            [DispId(-709)]
             [param: In()]
             set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(-709)]
+            get; 
         }
         
-        [DispId(1610743832)]
-        bool AllowShowUI {
+        [DispId(-713)]
+        bool DisplayAsDefault {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743832)]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743832)]
+            [DispId(-713)]
             [param: In()]
             set; 
-        }
-        
-        [DispId(1610743830)]
-        bool AllowContextMenu {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743830)]
+            [DispId(-713)]
             get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743830)]
-            [param: In()]
-            set; 
-        }
-        
-        [DispId(1610743834)]
-        string OptionKeyPath {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743834)]
-            [return: MarshalAs(UnmanagedType.BStr)]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743834)]
-            [param: In()]
-            [param: MarshalAs(UnmanagedType.BStr)]
-            set; 
         }
         
         [DispId(-703)]
@@ -119,48 +84,26 @@ namespace AVRCPSupportLib {
         stdole.IFontDisp Font {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-703)]
-            [return: MarshalAs(UnmanagedType.Interface)]
-            [return: ComAliasName("stdole.IFontDisp")]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-703)]
             [param: In()]
             [param: MarshalAs(UnmanagedType.Interface)]
             [param: ComAliasName("stdole.IFontDisp")]
             set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(-703)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [return: ComAliasName("stdole.IFontDisp")]
+            get; 
         }
         
         [DispId(-706)]
         bool MessageReflect {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-706)]
-            get; 
+            [param: In()]
+            set; 
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-706)]
-            [param: In()]
-            set; 
-        }
-        
-        [DispId(1610743808)]
-        bool AllowWindowlessActivation {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743808)]
             get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(1610743808)]
-            [param: In()]
-            set; 
-        }
-        
-        [DispId(-705)]
-        uint LocaleID {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-705)]
-            get; 
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            [DispId(-705)]
-            [param: In()]
-            set; 
         }
         
         [DispId(-711)]
@@ -174,6 +117,63 @@ namespace AVRCPSupportLib {
         bool ShowHatching {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [DispId(-712)]
+            get; 
+        }
+        
+        [DispId(1610743826)]
+        uint DocHostFlags {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743826)]
+            [param: In()]
+            set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743826)]
+            get; 
+        }
+        
+        [DispId(1610743828)]
+        uint DocHostDoubleClickFlags {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743828)]
+            [param: In()]
+            set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743828)]
+            get; 
+        }
+        
+        [DispId(1610743830)]
+        bool AllowContextMenu {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743830)]
+            [param: In()]
+            set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743830)]
+            get; 
+        }
+        
+        [DispId(1610743832)]
+        bool AllowShowUI {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743832)]
+            [param: In()]
+            set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743832)]
+            get; 
+        }
+        
+        [DispId(1610743834)]
+        string OptionKeyPath {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743834)]
+            [param: In()]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set; 
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [DispId(1610743834)]
+            [return: MarshalAs(UnmanagedType.BStr)]
             get; 
         }
     }
