@@ -8,7 +8,7 @@ namespace AVRCPSupportLib {
     ///</summary>
     [ComImport]
     [Guid("0849B37E-E377-435B-BAC6-EA9FC0324056")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible)]
     public interface IAVRCP
     {
         [MethodImpl(MethodImplOptions.InternalCall)]

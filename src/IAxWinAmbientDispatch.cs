@@ -10,7 +10,7 @@ namespace AVRCPSupportLib {
     /// </summary>
     [ComImport()]
     [Guid("B6EA2051-048A-11D1-82B9-00C04FB9942E")]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IAxWinAmbientDispatch {
         
         [DispId(1610743808)]

@@ -110,7 +110,7 @@ namespace AVRCPSupportLib {
     [Guid("1463200E-15C3-4F49-8F46-06E6E0FA5E7D")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("AVRCPSupportLib._IAVRCPEvents\0\0")]
-    [TypeLibType((short)34)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     public class AVRCPClass : IAVRCP, AVRCP, _IAVRCPEvents_Event 
     {
         #region standard members
