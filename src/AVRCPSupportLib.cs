@@ -119,23 +119,7 @@ namespace AVRCPSupportLib {
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint oPoint = null;
-            System.Guid sinkid = new System.Guid(new byte[] {
-                        142,
-                        25,
-                        255,
-                        216,
-                        65,
-                        104,
-                        74,
-                        78,
-                        189,
-                        230,
-                        188,
-                        182,
-                        230,
-                        161,
-                        239,
-                        47});
+            System.Guid sinkid = typeof(_IAVRCPEvents).GUID;
             // The ComTypes signature returns no HRESULT, so a failing lookup throws a
             // COMException. In that case m_ConnectionPoint stays null and the add that called Init
             // fails before creating any sink.
