@@ -103,12 +103,12 @@ namespace AVRCPSupportLib {
     // NOTE: The following code was added to support COM Connection Points
     internal sealed partial class _IAVRCPEvents_EventProvider : _IAVRCPEvents_Event, System.IDisposable {
         
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
         /// <summary>
         /// This one list holds the sinks for all seven events together. A sink's position says
         /// nothing about which event it serves.
         /// </summary>
-        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
-        
         private System.Collections.ArrayList m_aEventSinkHelpers;
         
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
