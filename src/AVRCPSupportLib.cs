@@ -141,11 +141,9 @@ namespace AVRCPSupportLib {
                     // Each add creates its own sink and its own Advise, so adding the same
                     // delegate twice registers two sinks and it runs twice per event.
                     _IAVRCPEvents_SinkHelper oSink = new _IAVRCPEvents_SinkHelper();
-                    int dwCookie = 0;
                     // Advise runs before the sink is stored. If it throws, nothing is added to the
                     // list, and the remove accessors never see a sink that has no cookie.
-                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
-                    oSink.m_dwCookie = dwCookie;
+                    this.m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                     oSink.m_FastForwardDelegate = value;
                     this.m_aEventSinkHelpers.Add(oSink);
                 }
@@ -198,9 +196,7 @@ namespace AVRCPSupportLib {
                         this.Init();
                     }
                     _IAVRCPEvents_SinkHelper oSink = new _IAVRCPEvents_SinkHelper();
-                    int dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
-                    oSink.m_dwCookie = dwCookie;
+                    this.m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                     oSink.m_FastReverseDelegate = value;
                     this.m_aEventSinkHelpers.Add(oSink);
                 }
@@ -239,9 +235,7 @@ namespace AVRCPSupportLib {
                         this.Init();
                     }
                     _IAVRCPEvents_SinkHelper oSink = new _IAVRCPEvents_SinkHelper();
-                    int dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
-                    oSink.m_dwCookie = dwCookie;
+                    this.m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                     oSink.m_NextDelegate = value;
                     this.m_aEventSinkHelpers.Add(oSink);
                 }
@@ -280,9 +274,7 @@ namespace AVRCPSupportLib {
                         this.Init();
                     }
                     _IAVRCPEvents_SinkHelper oSink = new _IAVRCPEvents_SinkHelper();
-                    int dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
-                    oSink.m_dwCookie = dwCookie;
+                    this.m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                     oSink.m_PreviousDelegate = value;
                     this.m_aEventSinkHelpers.Add(oSink);
                 }
@@ -321,9 +313,7 @@ namespace AVRCPSupportLib {
                         this.Init();
                     }
                     _IAVRCPEvents_SinkHelper oSink = new _IAVRCPEvents_SinkHelper();
-                    int dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
-                    oSink.m_dwCookie = dwCookie;
+                    this.m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                     oSink.m_PauseDelegate = value;
                     this.m_aEventSinkHelpers.Add(oSink);
                 }
@@ -362,9 +352,7 @@ namespace AVRCPSupportLib {
                         this.Init();
                     }
                     _IAVRCPEvents_SinkHelper oSink = new _IAVRCPEvents_SinkHelper();
-                    int dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
-                    oSink.m_dwCookie = dwCookie;
+                    this.m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                     oSink.m_PlayDelegate = value;
                     this.m_aEventSinkHelpers.Add(oSink);
                 }
@@ -403,9 +391,7 @@ namespace AVRCPSupportLib {
                         this.Init();
                     }
                     _IAVRCPEvents_SinkHelper oSink = new _IAVRCPEvents_SinkHelper();
-                    int dwCookie = 0;
-                    this.m_ConnectionPoint.Advise(oSink, out dwCookie);
-                    oSink.m_dwCookie = dwCookie;
+                    this.m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                     oSink.m_StopDelegate = value;
                     this.m_aEventSinkHelpers.Add(oSink);
                 }
